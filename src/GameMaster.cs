@@ -30,6 +30,25 @@ public class GameMaster : UnityEngine.MonoBehaviour
         "Gb"
     };
     /// <summary>
+    /// The major scales of C, G, D, A, E, B, F, Bb, Eb, Ab and Db, spelt with the names of allNotes.
+    /// WaveChange picks one for each wave; scale is its index.
+    /// </summary>
+    [System.NonSerialized]
+    public static string[] scales = new string[]
+    {
+        "Cn Dn En Fn Gn An Bn",
+        "Gn An Bn Cn Dn En Fs",
+        "Dn En Fs Gn An Bn Cs",
+        "An Bn Cs Dn En Fs Gs",
+        "En Fs Gs An Bn Cs Ds",
+        "Bn Cs Ds En Fs Gs As",
+        "Fn Gn An Bb Cn Dn En",
+        "Bb Cn Dn Eb Fn Gn An",
+        "Eb Fn Gn Ab Bb Cn Dn",
+        "Ab Bb Cn Db Eb Fn Gn",
+        "Db Eb Fn Gb Ab Bb Cn"
+    };
+    /// <summary>
     /// Fly searches this string for note tags with IndexOf.
     /// </summary>
     [System.NonSerialized]

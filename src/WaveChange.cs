@@ -7,10 +7,19 @@ public class WaveChange : MonoBehaviour {
 	private string helper = " ";
 	
 	IEnumerator Start () {
+		// Putting up the prompt begins the next wave, in a major scale picked at random.
+		GameMaster.Wave += 1;
+		GameMaster.scale = Random.Range(0, GameMaster.scales.Length);
+		GameMaster.CurScale = GameMaster.scales[(int)GameMaster.scale];
+		helper = "Wave " + GameMaster.Wave;
 		yield return new WaitForSeconds (3f);
 		((TextMesh)GetComponent(typeof(TextMesh))).text = helper;
+		helper = GameMaster.CurScale;
 		yield return new WaitForSeconds (3f);
 		((TextMesh)GetComponent(typeof(TextMesh))).text = helper;
+		// Once the scale is shown, the wave can be started.
+		next = 1;
+		GameMaster.ShowB = true;
 	}
 	
 	public void Update () {
@@ -27,7 +36,7 @@ public class WaveChange : MonoBehaviour {
 				GameMaster.ShowB = false;
 			}
 		} else {
-			// next is never set in this class, so on desktop Return only works if next equals 1.
+			// On desktop, Return starts the next wave once the prompt has shown its scale.
 			if(Input.GetKeyDown(KeyCode.Return) && next == 1) {
 				GameMaster.spawn = true;
 				Control.hp = 5;
