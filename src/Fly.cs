@@ -18,6 +18,17 @@ public class Fly : UnityEngine.MonoBehaviour
         this.delay = 10;
         this.Value = 1;
     }
+    /// <summary>
+    /// The note takes a random name from GameMaster.allNotes as its tag and gets one push toward the
+    /// planet. It is destroyed after delay seconds (10 by default) if it has hit nothing.
+    /// </summary>
+    public virtual System.Collections.IEnumerator Start()
+    {
+        this.tag = GameMaster.allNotes[UnityEngine.Random.Range(0, GameMaster.allNotes.Length)];
+        this.GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.back * this.flySpeed);
+        yield return new UnityEngine.WaitForSeconds(this.delay);
+        UnityEngine.Object.Destroy(this.gameObject);
+    }
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
         if (other.gameObject.tag == "Lazer")
