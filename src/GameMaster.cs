@@ -70,4 +70,11 @@ public class GameMaster : UnityEngine.MonoBehaviour
     {
         this.IOSon = true;
     }
+    /// <summary>
+    /// The scene's setting chooses the iOS or the desktop controls.
+    /// </summary>
+    public virtual void Awake()
+    {
+        GameMaster.isIOS = this.IOSon;
+    }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 /// <summary>
 /// The game-over text. It inserts the run into the eight-slot table in PlayerPrefs (scores S1..S8,
-/// names P1..P8) and restarts on Return.
+/// names P1..P8) and restarts on Return or a tap.
 /// </summary>
 [System.Serializable]
 public class GameOver : UnityEngine.MonoBehaviour
@@ -135,7 +135,7 @@ public class GameOver : UnityEngine.MonoBehaviour
             this.UpdateList();
             this.ready = true;
         }
-        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Return) && this.ready)
+        if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Return) || (UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began)) && this.ready)
         {
             // All statics are reset here, because they keep their values across LoadLevel.
             Rotate.health = 10;
