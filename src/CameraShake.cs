@@ -8,7 +8,6 @@ public class CameraShake : MonoBehaviour {
 
 	public float shake = 0.3f;
 	public float rock = 1f;
-	public int frames = 10;
 	private Vector3 rest;
 	private float strength;
 	private int left;
@@ -24,7 +23,7 @@ public class CameraShake : MonoBehaviour {
 	void Shake (float amount) {
 		if(left == 0) rest = transform.position;
 		strength = amount;
-		left = frames;
+		left = 10;
 	}
 
 	public void Update () {

@@ -195,7 +195,7 @@ namespace UnityEngine
 
     public enum KeyCode { DownArrow, UpArrow, Return, LeftControl }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Stationary }
 
     public struct Touch
     {

@@ -139,7 +139,7 @@ public class GameTests
         Assert.Null(Find("Lazer"));
         Run("press leftctrl", "touch 900 300");
         Assert.Equal(new Color(0.3f, 0, 0), Find("Weapon marker").GetComponent<Renderer>().material.color);
-        Assert.NotNull(Find("Lazer"));
+        Assert.Single(Host.objects, o => o.name == "Lazer");
     }
 
     [Fact]
@@ -275,6 +275,7 @@ public class GameTests
         Run("wait 0.02");
         Assert.Equal("High Score:  0", Text("High score"));
         GameMaster.score = 12;
+        Rotate.health = 4;
         Control.hp = 0;
         Run("wait 0.04");
         Assert.Equal(10, Find("Name field").transform.position.x);
