@@ -111,8 +111,9 @@ public static class Scenes
         fly.Explosion = Effect("Explosion");
         fly.Boom2 = Effect("Planet hit");
         fly.Wrong = Text(Host.Prefab("Wrong"), "Wrong!", new Vector3(0, 0, 0));
-        fly.Wrong.AddComponent<Wrong>().reminder = Text(Host.Prefab("Reminder"), "Shoot the notes outside the scale!", new Vector3(0, 0, 0));
-        fly.Wrong.GetComponent<Wrong>().reminder.AddComponent<Fade>();
+        var reminder = Text(Host.Prefab("Reminder"), "Shoot the notes outside the scale!", new Vector3(0, 0, 0));
+        reminder.AddComponent<Fade>();
+        fly.Wrong.AddComponent<Wrong>().reminder = reminder;
         return note;
     }
 
