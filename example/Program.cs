@@ -167,7 +167,7 @@ public static class Program
 
     /// <summary>
     /// wait S | press KEY [FRAMES] | touch X Y [FRAMES] | type TEXT. A key or touch is held for its
-    /// frames, then let go for one frame.
+    /// frames, then let go for one frame, in which the touch ends.
     /// </summary>
     public static void Run(string line)
     {
@@ -187,9 +187,14 @@ public static class Program
                 Host.Frame(new string[0]);
                 break;
             case "touch":
+                var touch = new Touch { position = new Vector2(float.Parse(words[1]), float.Parse(words[2])) };
                 for (int i = 0; i < Count(3); i++)
-                    Host.Frame(new string[0], new Touch { position = new Vector2(float.Parse(words[1]), float.Parse(words[2])), phase = i == 0 ? TouchPhase.Began : TouchPhase.Stationary });
-                Host.Frame(new string[0]);
+                {
+                    touch.phase = i == 0 ? TouchPhase.Began : TouchPhase.Stationary;
+                    Host.Frame(new string[0], touch);
+                }
+                touch.phase = TouchPhase.Ended;
+                Host.Frame(new string[0], touch);
                 break;
             case "type":
                 foreach (var field in Host.objects.Where(o => o.active).Select(o => o.GetComponent<InputField>()).Where(f => f != null))

@@ -128,9 +128,9 @@ public class GameOver : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        // Key-up comes after key-down. A qualifying score therefore needs one press and release to
-        // insert the name, then a second press to restart.
-        if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Return))
+        // Key-up comes after key-down, and a touch ends after it begins. A qualifying score therefore
+        // needs one press and release (or tap) to insert the name, then a second one to restart.
+        if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Return) || (UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended))
         {
             this.UpdateList();
             this.ready = true;

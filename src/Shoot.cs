@@ -20,10 +20,10 @@ public class Shoot : MonoBehaviour {
 	
 	
 		for(var i = 0; i < Input.touchCount; i++){
-				if(Input.GetTouch(i).phase == TouchPhase.Began){
+				if(Input.GetTouch(i).phase == TouchPhase.Began && Rotate.health > 0){
 					// Integer division: a 1000-pixel-wide screen gives a threshold of 750.
 					if(Input.GetTouch(i).position.x > (Screen.width/4)*3){
-					Instantiate(projectile, new Vector3(transform.position.x,transform.position.y+1,transform.position.z+2), transform.rotation);
+					Instantiate(weapon == 0 ? projectile : tractorbeam, new Vector3(transform.position.x,transform.position.y+1,transform.position.z+2), transform.rotation);
 					// Ends the loop, so several new touches in one frame fire only one projectile.
 					i = Input.touchCount;
 				}

@@ -17,7 +17,9 @@ public class TitlePlanet : MonoBehaviour {
 			count = Random.Range(5,30);
 			Instantiate(explosion, new Vector3(transform.position.x+Random.Range(-50,51),transform.position.y+Random.Range(-20,21),transform.position.z+Random.Range(20,91)), transform.rotation);
 		}
-		
+	}
+	
+	public void Update () {
 		if(Input.GetKeyDown("space"))
 		{
 			// The wave counter is static and survives the scene load, so it must be reset before

@@ -29,7 +29,7 @@ public class WaveChange : MonoBehaviour {
 		if(GameMaster.isIOS) {
 			// On iOS, a touch in the bottom quarter and middle half of the screen starts the next
 			// wave.
-			if(Input.GetTouch(0).position.x <= Screen.width/4*3 && Input.GetTouch(0).position.x >= Screen.width/4 && Input.GetTouch(0).position.y <= Screen.height/4) {
+			if(Input.touchCount > 0 && Input.GetTouch(0).position.x <= Screen.width/4*3 && Input.GetTouch(0).position.x >= Screen.width/4 && Input.GetTouch(0).position.y <= Screen.height/4) {
 				GameMaster.spawn = true;
 				Control.hp = 5;
 				Destroy(gameObject);

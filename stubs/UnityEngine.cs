@@ -195,7 +195,7 @@ namespace UnityEngine
 
     public enum KeyCode { DownArrow, UpArrow, Return, LeftControl }
 
-    public enum TouchPhase { Began, Stationary }
+    public enum TouchPhase { Began, Stationary, Ended }
 
     public struct Touch
     {

@@ -115,13 +115,13 @@ public class GameTests
         Run("press up 100");
         Assert.Equal(-3, ship.position.x);
         Run("touch 100 100 6");
-        Assert.Equal(0, ship.position.x);
+        Assert.Equal(0.5f, ship.position.x);
         Run("touch 100 500 2", "touch 500 100 2");
         Assert.Equal(-1, ship.position.x);
     }
 
     [Fact]
-    public void Space_fires_the_weapon_chosen_with_left_ctrl_and_a_right_touch_fires()
+    public void Space_or_a_right_touch_fires_the_weapon_chosen_with_left_ctrl_while_the_planet_lives()
     {
         Start("Main");
         Run("press space");
@@ -136,9 +136,14 @@ public class GameTests
         Run("press leftctrl", "press space");
         Assert.Equal(new Color(0, 0, 0.3f), Find("Weapon marker").GetComponent<Renderer>().material.color);
         Assert.Equal("Tractor", Find("Tractor beam").tag);
+        Run("touch 900 300");
+        Assert.Equal(2, Host.objects.Count(o => o.name == "Tractor beam"));
         Assert.Null(Find("Lazer"));
         Run("press leftctrl", "touch 900 300");
         Assert.Equal(new Color(0.3f, 0, 0), Find("Weapon marker").GetComponent<Renderer>().material.color);
+        Assert.Single(Host.objects, o => o.name == "Lazer");
+        Rotate.health = 0;
+        Run("touch 900 300", "press space");
         Assert.Single(Host.objects, o => o.name == "Lazer");
     }
 
@@ -319,13 +324,16 @@ public class GameTests
     }
 
     [Fact]
-    public void On_iOS_the_buttons_show_a_bottom_touch_starts_the_wave_and_a_tap_restarts()
+    public void On_iOS_the_buttons_show_a_bottom_touch_starts_the_wave_and_taps_enter_the_score_and_restart()
     {
+        var errors = new StringWriter();
+        Console.SetError(errors);
         Start("Main", ios: true);
         Run("wait 0.1");
         Assert.Equal(0.1f, Find("Move button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Assert.Equal(0f, Find("Wave button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Run("wait 7.5");
+        Assert.Equal("", errors.ToString());
         Assert.Equal(0.4f, Find("Move button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Assert.Equal(1f, Find("Wave button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Run("touch 512 100");
@@ -336,7 +344,9 @@ public class GameTests
         Control.hp = 0;
         Run("wait 0.04");
         Assert.Equal("Game Over, TAP to Restart", Text("Game over"));
-        Run("press return", "touch 500 400");
+        Run("touch 500 400", "wait 0.02");
+        Assert.StartsWith("High Scores\n1: : 3", Text("High score"));
+        Run("touch 500 400");
         Assert.Null(Find("Game over"));
         Assert.Equal((0, 1, 5), (GameMaster.score, GameMaster.Wave, Control.hp));
     }
