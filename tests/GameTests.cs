@@ -326,13 +326,14 @@ public class GameTests
     [Fact]
     public void On_iOS_the_buttons_show_a_bottom_touch_starts_the_wave_and_taps_enter_the_score_and_restart()
     {
-        var errors = new StringWriter();
+        var (stderr, errors) = (Console.Error, new StringWriter());
         Console.SetError(errors);
         Start("Main", ios: true);
         Run("wait 0.1");
         Assert.Equal(0.1f, Find("Move button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Assert.Equal(0f, Find("Wave button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Run("wait 7.5");
+        Console.SetError(stderr);
         Assert.Equal("", errors.ToString());
         Assert.Equal(0.4f, Find("Move button").GetComponent<UnityEngine.UI.Graphic>().color.a);
         Assert.Equal(1f, Find("Wave button").GetComponent<UnityEngine.UI.Graphic>().color.a);
