@@ -29,35 +29,21 @@ public class Control : UnityEngine.MonoBehaviour
     public virtual void FixedUpdate()
     {
         int a;
-        float x;
-        UnityEngine.Vector3 y;
-        float z;
-        UnityEngine.Vector3 ab;
-        float ac;
-        UnityEngine.Vector3 ad;
-        float ae;
-        UnityEngine.Vector3 af;
         if (UnityEngine.Input.GetKey("s") || UnityEngine.Input.GetKey(UnityEngine.KeyCode.DownArrow))
             if (!(this.transform.position.x >= this.LowBound))
             {
                 // The step is Speed/100 per physics step, e.g. Speed 1 moves 0.01 units. The bound
                 // is checked before the step, so x can pass it by up to one step.
-                x = this.transform.position.x + this.Speed / 100;
-                y = this.transform.position;
-                float ai;
-                y.x = ai = x;
-                UnityEngine.Vector3 aj;
-                this.transform.position = aj = y;
+                UnityEngine.Vector3 position = this.transform.position;
+                position.x += this.Speed / 100;
+                this.transform.position = position;
             }
         if (UnityEngine.Input.GetKey("w") || UnityEngine.Input.GetKey(UnityEngine.KeyCode.UpArrow))
             if (!(this.transform.position.x <= this.HighBound))
             {
-                z = this.transform.position.x - this.Speed / 100;
-                ab = this.transform.position;
-                float am;
-                ab.x = am = z;
-                UnityEngine.Vector3 an;
-                this.transform.position = an = ab;
+                UnityEngine.Vector3 position = this.transform.position;
+                position.x -= this.Speed / 100;
+                this.transform.position = position;
             }
         // A touch in the left quarter of the screen moves the ship. The bottom quarter of the
         // height acts like the down key, and higher acts like the up key. Each touch steps
@@ -69,23 +55,17 @@ public class Control : UnityEngine.MonoBehaviour
                 if (!(UnityEngine.Input.GetTouch(a).position.y >= UnityEngine.Screen.height / 4))
                     if (!(this.transform.position.x >= this.LowBound))
                     {
-                        ac = this.transform.position.x + this.Speed / 100;
-                        ad = this.transform.position;
-                        float au;
-                        ad.x = au = ac;
-                        UnityEngine.Vector3 av;
-                        this.transform.position = av = ad;
+                        UnityEngine.Vector3 position = this.transform.position;
+                        position.x += this.Speed / 100;
+                        this.transform.position = position;
                     }
             if (!(UnityEngine.Input.GetTouch(a).position.x > UnityEngine.Screen.width / 4))
                 if (!(UnityEngine.Input.GetTouch(a).position.y < UnityEngine.Screen.height / 4))
                     if (!(this.transform.position.x <= this.HighBound))
                     {
-                        ae = this.transform.position.x - this.Speed / 100;
-                        af = this.transform.position;
-                        float bc;
-                        af.x = bc = ae;
-                        UnityEngine.Vector3 bd;
-                        this.transform.position = bd = af;
+                        UnityEngine.Vector3 position = this.transform.position;
+                        position.x -= this.Speed / 100;
+                        this.transform.position = position;
                     }
         }
         // The ship destroys itself in this block, so the explosion, the Lose object and the halt
@@ -103,11 +83,8 @@ public class Control : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnBecameVisible()
     {
-        float a = UnityEngine.Camera.main.transform.position.y + 4;
-        UnityEngine.Vector3 x = UnityEngine.Camera.main.transform.position;
-        float z;
-        x.y = z = a;
-        UnityEngine.Vector3 ab;
-        UnityEngine.Camera.main.transform.position = ab = x;
+        UnityEngine.Vector3 position = UnityEngine.Camera.main.transform.position;
+        position.y += 4;
+        UnityEngine.Camera.main.transform.position = position;
     }
 }
