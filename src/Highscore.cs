@@ -17,14 +17,6 @@ public class Highscore : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        int a;
-        UnityEngine.Vector3 x;
-        int y;
-        UnityEngine.Vector3 z;
-        int ab;
-        UnityEngine.Vector3 ac;
-        int ad;
-        UnityEngine.Vector3 ae;
         // The position is set every frame: (12,-5) while showing and (-22,-50) otherwise. z is
         // left unchanged.
         if (Highscore.showHS)
@@ -32,35 +24,19 @@ public class Highscore : UnityEngine.MonoBehaviour
             // The text is rebuilt from PlayerPrefs every frame, so rows written by
             // GameOver.UpdateList appear at once. Entry 1 uses ": " as its separator and the
             // others use a space. Unset slots show an empty name and 0.
-            a = 12;
-            x = this.transform.position;
-            float af;
-            x.x = af = a;
-            UnityEngine.Vector3 ag;
-            this.transform.position = ag = x;
-            y = -5;
-            z = this.transform.position;
-            float ah;
-            z.y = ah = y;
-            UnityEngine.Vector3 ai;
-            this.transform.position = ai = z;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = 12;
+            position.y = -5;
+            this.transform.position = position;
             ((UnityEngine.TextMesh)this.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("High Scores\n1: ", UnityEngine.PlayerPrefs.GetString("P1")), ": "), (object)UnityEngine.PlayerPrefs.GetInt("S1")), "\n2: "), UnityEngine.PlayerPrefs.GetString("P2")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S2")), "\n3: "), UnityEngine.PlayerPrefs.GetString("P3")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S3")), "\n4: "), UnityEngine.PlayerPrefs.GetString("P4")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S4")), "\n5: "), UnityEngine.PlayerPrefs.GetString("P5")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S5")), "\n6: "), UnityEngine.PlayerPrefs.GetString("P6")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S6")), "\n7: "), UnityEngine.PlayerPrefs.GetString("P7")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S7")), "\n8: "), UnityEngine.PlayerPrefs.GetString("P8")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S8"));
         }
         else
         {
             // Outside game over, only slot 1 is shown.
-            ab = -22;
-            ac = this.transform.position;
-            float aj;
-            ac.x = aj = ab;
-            UnityEngine.Vector3 ak;
-            this.transform.position = ak = ac;
-            ad = -50;
-            ae = this.transform.position;
-            float al;
-            ae.y = al = ad;
-            UnityEngine.Vector3 am;
-            this.transform.position = am = ae;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = -22;
+            position.y = -50;
+            this.transform.position = position;
             ((UnityEngine.TextMesh)this.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("High Score: ", UnityEngine.PlayerPrefs.GetString("P1")), " "), (object)UnityEngine.PlayerPrefs.GetInt("S1"));
         }
     }

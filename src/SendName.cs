@@ -12,22 +12,15 @@ public class SendName : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        int a;
-        UnityEngine.Vector3 x;
-        int y;
-        UnityEngine.Vector3 z;
         if (Highscore.showHS)
         {
             // This is the same qualifying test as GameOver.Start, so the field exists only when
             // Return will insert a name.
             if (!(GameMaster.score >= UnityEngine.PlayerPrefs.GetInt("S8")))
                 UnityEngine.Object.Destroy(this.gameObject);
-            a = 10;
-            x = this.transform.position;
-            float ab;
-            x.x = ab = a;
-            UnityEngine.Vector3 ac;
-            this.transform.position = ac = x;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = 10;
+            this.transform.position = position;
             // Copied every frame, so GameOver.UpdateList, which runs on key-up, reads the last
             // text. The field itself is destroyed earlier, on key-down.
             GameMaster.thisPlayer = ((UnityEngine.UI.InputField)this.GetComponent(typeof(UnityEngine.UI.InputField))).text;
@@ -36,12 +29,9 @@ public class SendName : UnityEngine.MonoBehaviour
         }
         else
         {
-            y = -50;
-            z = this.transform.position;
-            float ad;
-            z.x = ad = y;
-            UnityEngine.Vector3 ae;
-            this.transform.position = ae = z;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = -50;
+            this.transform.position = position;
         }
     }
 }
