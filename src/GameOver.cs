@@ -33,8 +33,8 @@ public class GameOver : UnityEngine.MonoBehaviour
         // After 6 seconds the looped clip replaces whatever clip is playing, including the "best"
         // clip.
         yield return new UnityEngine.WaitForSeconds(6);
-        ((UnityEngine.AudioSource)this.GetComponent<UnityEngine.AudioSource>()).clip = this.looped;
-        ((UnityEngine.AudioSource)this.GetComponent<UnityEngine.AudioSource>()).Play();
+        this.GetComponent<UnityEngine.AudioSource>().clip = this.looped;
+        this.GetComponent<UnityEngine.AudioSource>().Play();
     }
     /// <summary>
     /// The new entry is carried down the slots. Each slot it reaches or beats is overwritten, and
@@ -122,8 +122,8 @@ public class GameOver : UnityEngine.MonoBehaviour
         UnityEngine.PlayerPrefs.Save();
         if (this.winmusic)
         {
-            ((UnityEngine.AudioSource)this.GetComponent<UnityEngine.AudioSource>()).clip = this.best;
-            ((UnityEngine.AudioSource)this.GetComponent<UnityEngine.AudioSource>()).Play();
+            this.GetComponent<UnityEngine.AudioSource>().clip = this.best;
+            this.GetComponent<UnityEngine.AudioSource>().Play();
         }
     }
     public virtual void Update()

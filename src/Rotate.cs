@@ -29,7 +29,7 @@ public class Rotate : UnityEngine.MonoBehaviour
     {
         if (!(Control.hp >= 1))
         {
-            ((UnityEngine.AudioSource)this.GetComponent<UnityEngine.AudioSource>()).Stop();
+            this.GetComponent<UnityEngine.AudioSource>().Stop();
             // Fly counts only hits on objects tagged "Earth", so after this retag, arriving notes
             // neither score nor cost health.
             this.gameObject.tag = "Tractor";
