@@ -3,7 +3,8 @@ using System;
 using System.Collections;
 /// <summary>
 /// The game-over text. It inserts the run into the eight-slot table in PlayerPrefs (scores S1..S8,
-/// names P1..P8) and restarts on Return or a tap.
+/// names P1..P8) and restarts on Return.
+/// On iOS the end of a tap enters the score and the next tap restarts.
 /// </summary>
 [System.Serializable]
 public class GameOver : UnityEngine.MonoBehaviour
@@ -128,8 +129,9 @@ public class GameOver : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        // Key-up comes after key-down, and a touch ends after it begins. A qualifying score therefore
-        // needs one press and release (or tap) to insert the name, then a second one to restart.
+        // Key-up comes after key-down. A qualifying score therefore needs one press and release to
+        // insert the name, then a second press to restart.
+        // A touch ends after it begins, so taps work the same way.
         if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Return) || (UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended))
         {
             this.UpdateList();
